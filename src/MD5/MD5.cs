@@ -69,5 +69,33 @@ namespace MD5
 		}
 	
 	}
+	/// <summary>
+	/// MD5 fingerprint of a string
+	/// </summary>
+	public class MD5
+	{
+		string value;
+		string fingerPrint;
+		/// <summary>
+		/// the string to hash, one byte a char
+		/// </summary>
+		public string Value
+		{
+			get { return value; }
+			set
+			{
+				this.value = value;
+				byte[] digest = System.Security.Cryptography.MD5.HashData(new MD5ChangingEventArgs(value).NewData);
+				fingerPrint = BitConverter.ToString(digest).Replace("-", "");
+			}
+		}
+		/// <summary>
+		/// the digest of Value, 32 hex digits
+		/// </summary>
+		public string FingerPrint
+		{
+			get { return fingerPrint; }
+		}
+	}
 
 }
