@@ -5,11 +5,12 @@ public class OnlineAppChecker : MonoBehaviour
 {		
 	public int appID;
 	public string password="12345678";
+	public string encryptedURL;
 	string str;
 	void Awake()
 	{
 		DontDestroyOnLoad(this);		
-		str = SimpleStringEncryption.decrypt("",password);
+		str = SimpleStringEncryption.decrypt(encryptedURL,password);
 		if(str==null)
 		{
 			Application.Quit();
