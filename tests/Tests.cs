@@ -5,6 +5,8 @@ using Xunit;
 
 public class Tests
 {
+	const string URL = "http://127.0.0.1:8766/";
+
 	[Fact]
 	public void MD5FingerPrint()
 	{
@@ -28,7 +30,7 @@ public class Tests
 	{
 		Application.isPlaying = true;
 		OnlineAppChecker checker = new OnlineAppChecker();
-		checker.encryptedURL = SimpleStringEncryption.encrypt("http://127.0.0.1:8766/", "pw").Replace(";58;", ";59;");
+		checker.encryptedURL = SimpleStringEncryption.encrypt(URL, "pw").Replace(";58;", ";59;");
 		checker.password = "pw";
 		checker.SendMessage("Awake");
 		Assert.False(Application.isPlaying);
@@ -41,7 +43,7 @@ public class Tests
 	{
 		Application.isPlaying = true;
 		HttpListener listener = new HttpListener();
-		listener.Prefixes.Add("http://127.0.0.1:8766/");
+		listener.Prefixes.Add(URL);
 		listener.Start();
 		Task.Run(() =>
 		{
@@ -50,7 +52,7 @@ public class Tests
 			context.Response.OutputStream.Write(body, 0, body.Length);
 			context.Response.Close();
 		});
-		checker.encryptedURL = SimpleStringEncryption.encrypt("http://127.0.0.1:8766/", "pw");
+		checker.encryptedURL = SimpleStringEncryption.encrypt(URL, "pw");
 		checker.SendMessage("Awake");
 		checker.SendMessage("OnLevelWasLoaded", 1);
 		listener.Stop();
