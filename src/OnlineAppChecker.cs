@@ -6,12 +6,12 @@ public class OnlineAppChecker : MonoBehaviour
 	public int appID;
 	public string password="12345678";
 	public string encryptedURL;
-	string str;
+	string url;
 	void Awake()
 	{
 		DontDestroyOnLoad(this);		
-		str = SimpleStringEncryption.decrypt(encryptedURL,password);
-		if(str==null)
+		url = SimpleStringEncryption.decrypt(encryptedURL,password);
+		if(url==null)
 		{
 			Application.Quit();
 		}
@@ -33,11 +33,11 @@ public class OnlineAppChecker : MonoBehaviour
 		formData.AddField("hash", SimpleStringEncryption.encrypt(md5.FingerPrint.ToLower() ,password));
 		formData.AddField("appID", SimpleStringEncryption.encrypt(appID.ToString() ,password));
 
-		WWW item = new WWW(str, formData);
-		yield return item;
-		if(item.text!=null)
+		WWW request = new WWW(url, formData);
+		yield return request;
+		if(request.text!=null)
 		{
-			string result  = item.text.Trim();
+			string result  = request.text.Trim();
 			if(result=="true")
 			{
 				Application.Quit();
