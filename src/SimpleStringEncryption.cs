@@ -22,7 +22,7 @@ public class SimpleStringEncryption
 		}
 
 		int currentIndex = 0, nextIndex = encrypted.IndexOf(';', currentIndex + 1);
-		string hashedValue = string.Empty;
+		string plain = string.Empty;
 		string hash = encrypted.Substring(currentIndex, nextIndex - currentIndex);
 		int currentCode = 0;
 		while (nextIndex < encrypted.Length - 1)
@@ -37,14 +37,14 @@ public class SimpleStringEncryption
 			{
 				currentCode = 0;
 			}
-			hashedValue += ((char)currentCode).ToString();
+			plain += ((char)currentCode).ToString();
 		}
 
 		MD5.MD5 md5 = new MD5.MD5();
-		md5.Value = hashedValue + password;
+		md5.Value = plain + password;
 		if (md5.FingerPrint.ToLower() == hash)
 		{
-			return hashedValue;
+			return plain;
 		}
 		return null;
 	}
